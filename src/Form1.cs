@@ -1212,10 +1212,6 @@ namespace misaren
 				}
 			}
 			Reading_data2 = "<NewDataTable>" + '\r' + '\n' + Reading_data2 + '\r' + '\n' + "</NewDataTable>";
-			if (cnt == 1)
-			{
-				Reading_data2 = "<NewDataTable>" + '\r' + '\n' + "</NewDataTable>";
-			}
 			StreamWriter srw = new StreamWriter("watchlist.txt",false,Encoding.GetEncoding(932));
 			srw.Write(Reading_data2);
 			srw.Close();
@@ -1253,10 +1249,6 @@ namespace misaren
 				}
 			}
 			Reading_data2 = "<NewDataTable>" + '\r' + '\n' + Reading_data2 + '\r' + '\n' + "</NewDataTable>";
-			if (cnt == 1)
-			{
-				Reading_data2 = "<NewDataTable>" + '\r' + '\n' + "</NewDataTable>";
-			}
 			StreamWriter srw = new StreamWriter("watchlist.txt",false,Encoding.GetEncoding(932));
 			srw.Write(Reading_data2);
 			srw.Close();
