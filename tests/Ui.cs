@@ -118,15 +118,15 @@ namespace misaren.Tests
 			}
 		}
 
-		/// <summary>Waits for an open window with this title and hands it back.</summary>
-		public static Form Window(string title)
+		/// <summary>Waits for an open window of this title, or of this type, and hands it back.</summary>
+		public static Form Window(string titleOrType)
 		{
 			Form found = null;
 			Until(delegate()
 			{
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form.Text == title)
+					if (form.Text == titleOrType || form.GetType().FullName.EndsWith(titleOrType))
 					{
 						found = form;
 					}
@@ -134,6 +134,22 @@ namespace misaren.Tests
 				return found != null;
 			});
 			return found;
+		}
+
+		/// <summary>Presses a window's button of this caption, on the window's own thread.</summary>
+		public static void Press(Form window, string caption)
+		{
+			window.Invoke((Action)delegate()
+			{
+				foreach (Control control in window.Controls)
+				{
+					if (control is Button && control.Text == caption)
+					{
+						((Button)control).PerformClick();
+						return;
+					}
+				}
+			});
 		}
 
 		public static T Get<T>(object owner, string name)

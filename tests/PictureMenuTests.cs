@@ -1,0 +1,61 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace misaren.Tests
+{
+	public class PictureMenuTests
+	{
+		[Fact]
+		public void SaveCopiesTheSlotsPictureToTheChosenFile()
+		{
+			Form1 form = Ui.Start();
+			File.WriteAllBytes("1.jpg", new byte[] { 1, 2, 3 });
+			string chosen = Path.Combine(Path.GetTempPath(), "misaren-saved.jpg");
+			File.Delete(chosen);
+			Ui.ClickModal(form, "menuItem10");
+			Form message = Ui.Window("MessageBoxForm");
+			Ui.Press(message, "OK");
+			Form dialog = Ui.Window("保存先のファイルを選択してください");
+			Ui.Run(delegate()
+			{
+				foreach (Control control in dialog.Controls)
+				{
+					if (control is ComboBox && control.Text == "")
+					{
+						control.Text = chosen;
+					}
+				}
+			});
+			Ui.Press(dialog, "Save");
+			Ui.Until(delegate() { return File.Exists(chosen); });
+			Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(chosen));
+			Ui.Run(delegate() { form.Close(); });
+		}
+
+		[Fact]
+		public void InternetExplorerGetsTheSlotsUrlAndAnEmptySlotStartsNothing()
+		{
+			// A recorder in place of iexplore.exe, found first on PATH.
+			string folder = Path.Combine(Path.GetTempPath(), "misaren-ie");
+			string record = Path.Combine(folder, "opened.txt");
+			Directory.CreateDirectory(folder);
+			File.Delete(record);
+			File.WriteAllText(Path.Combine(folder, "iexplore.exe"), "#!/bin/sh\necho \"$1\" > \"" + record + "\"\n");
+			Process.Start("chmod", "+x " + Path.Combine(folder, "iexplore.exe")).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+			Form1 form = Ui.Start();
+			form.UrlStrPub[0] = "http://thumb1.example/~ss.jpg";
+			Ui.Click(form, "menuItem13");
+			Thread.Sleep(1000);
+			Assert.False(File.Exists(record));
+			Ui.Click(form, "menuItem11");
+			Ui.Until(delegate() { return File.Exists(record) && File.ReadAllText(record) != ""; });
+			Assert.Equal("http://thumb1.example/~ss.jpg\n", File.ReadAllText(record));
+			Ui.Run(delegate() { form.Close(); });
+		}
+	}
+}
