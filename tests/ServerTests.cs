@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
@@ -61,7 +60,7 @@ namespace misaren.Tests
 		}
 
 		[Fact]
-		public void ImportListsEachHostOnceNewestFirst()
+		public void ImportListsEachHostOnceInReverseOrder()
 		{
 			Form1 form = Ui.Start();
 			Import(form);
@@ -162,8 +161,8 @@ namespace misaren.Tests
 				{
 					form.dataSet2.Tables["watchTable"].Rows[i]["check"] = false;
 				}
-				typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Get<Timer>(form, "timer1"), new object[] { EventArgs.Empty });
 			});
+			Ui.Tick(form, "timer1");
 			Ui.Until(delegate() { return Thumbnail(form, 1) && Placeholder(form, 2) && Thumbnail(form, 3) && Placeholder(form, 4) && Placeholder(form, 5) && Placeholder(form, 6); });
 			Ui.Click(form, "button4");
 			Ui.Run(delegate()

@@ -118,6 +118,12 @@ namespace misaren.Tests
 			}
 		}
 
+		/// <summary>Fires one of the form's timers now, as its interval ending does.</summary>
+		public static void Tick(Form owner, string name)
+		{
+			Run(delegate() { typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<System.Windows.Forms.Timer>(owner, name), new object[] { EventArgs.Empty }); });
+		}
+
 		/// <summary>Waits for an open window of this title, or of this type, and hands it back.</summary>
 		public static Form Window(string titleOrType)
 		{

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -116,7 +115,7 @@ namespace misaren.Tests
 			// Unchecked, as Mono's DataGridBoolColumn can clear row 0's check (see the delete test).
 			string one = "<NewDataTable>\r\n" + Ui.Row(false, "http://a.example/") + "\r\n</NewDataTable>";
 			Form1 form = Ui.Start(Ui.Row(false, "http://a.example/"));
-			Ui.Run(delegate() { typeof(Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Get<Timer>(form, "timer3"), new object[] { EventArgs.Empty }); });
+			Ui.Tick(form, "timer3");
 			Assert.Equal(one, Saved());
 			Ui.Run(delegate() { form.Close(); });
 			Assert.Equal(one, Saved());
