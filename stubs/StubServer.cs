@@ -20,6 +20,8 @@ namespace stubs
 	{
 		// One entry a line of hosts.txt: board server, host name, alive | gone | down, title.
 		static List<string[]> hosts = new List<string[]>();
+		// The board servers of that file, each once, in its order.
+		static List<string> servers = new List<string>();
 		static Encoding sjis = Encoding.GetEncoding(932);
 
 		static void Main(string[] args)
@@ -29,7 +31,12 @@ namespace stubs
 			{
 				if (line.Trim() != "" && !line.StartsWith("#"))
 				{
-					hosts.Add(line.Split('\t'));
+					string[] entry = line.Split('\t');
+					hosts.Add(entry);
+					if (!servers.Contains(entry[0]))
+					{
+						servers.Add(entry[0]);
+					}
 				}
 			}
 			TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
@@ -59,14 +66,6 @@ namespace stubs
 				}
 				string host = uri.Host;
 				string path = uri.AbsolutePath;
-				List<string> servers = new List<string>();
-				foreach (string[] entry in hosts)
-				{
-					if (!servers.Contains(entry[0]))
-					{
-						servers.Add(entry[0]);
-					}
-				}
 				if (path == "/klist/svlist.txt")
 				{
 					Answer(stream, "200 OK", "text/plain", sjis.GetBytes(string.Join("\r\n", servers.ToArray()) + "\r\n"));

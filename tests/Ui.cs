@@ -77,7 +77,7 @@ namespace misaren.Tests
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "kawaisosu.jpg"), "kawaisosu.jpg", true);
 			if (watchRows.Length > 0)
 			{
-				File.WriteAllText("watchlist.txt", "<NewDataTable>\r\n" + string.Join("\r\n", watchRows) + "\r\n</NewDataTable>");
+				File.WriteAllText("watchlist.txt", List(watchRows));
 			}
 			return Restart();
 		}
@@ -86,6 +86,12 @@ namespace misaren.Tests
 		public static Form1 Restart()
 		{
 			return Run(delegate() { Form1 form = new Form1(); form.Show(); return form; });
+		}
+
+		/// <summary>watchlist.txt as the program writes it for these rows.</summary>
+		public static string List(params string[] rows)
+		{
+			return "<NewDataTable>\r\n" + string.Join("\r\n", rows) + "\r\n</NewDataTable>";
 		}
 
 		public static string Row(bool check, string url)

@@ -26,7 +26,7 @@ namespace misaren.Tests
 			Assert.Equal("", Saved());
 			Assert.Equal(0, Watch(form).Rows.Count);
 			Ui.Run(delegate() { form.Close(); });
-			File.WriteAllText("watchlist.txt", "<NewDataTable>\r\n" + Ui.Row(true, "http://a.example/~ss.jpg") + "\r\n" + Ui.Row(false, "http://b.example/~ss.jpg") + "\r\n</NewDataTable>");
+			File.WriteAllText("watchlist.txt", Ui.List(Ui.Row(true, "http://a.example/~ss.jpg"), Ui.Row(false, "http://b.example/~ss.jpg")));
 			form = Ui.Restart();
 			DataTable watch = Watch(form);
 			Assert.Equal(2, watch.Rows.Count);
@@ -47,7 +47,7 @@ namespace misaren.Tests
 				Ui.Get<DataGrid>(form, "dataGrid1").CurrentCell = new DataGridCell(1, 0);
 			});
 			Ui.Click(form, "button1");
-			Assert.Equal("<NewDataTable>\r\n" + Ui.Row(true, "http://b.example/~ss.jpg") + "\r\n" + Ui.Row(false, "http://old.example/~ss.jpg") + "\r\n</NewDataTable>", Saved());
+			Assert.Equal(Ui.List(Ui.Row(true, "http://b.example/~ss.jpg"), Ui.Row(false, "http://old.example/~ss.jpg")), Saved());
 			DataTable watch = Watch(form);
 			Assert.Equal(2, watch.Rows.Count);
 			Assert.Equal("http://b.example/~ss.jpg", watch.Rows[0]["url"]);
@@ -63,7 +63,7 @@ namespace misaren.Tests
 			DataGrid grid = Ui.Run(delegate() { return Ui.Get<DataGrid>(form, "dataGrid2"); });
 			Ui.Run(delegate() { grid.CurrentCell = new DataGridCell(1, 1); });
 			Ui.Click(form, "button3");
-			Assert.Equal("<NewDataTable>\r\n" + Ui.Row(false, "http://a.example/") + "\r\n" + Ui.Row(true, "http://c.example/") + "\r\n</NewDataTable>", Saved());
+			Assert.Equal(Ui.List(Ui.Row(false, "http://a.example/"), Ui.Row(true, "http://c.example/")), Saved());
 			Assert.Equal(2, Watch(form).Rows.Count);
 			Ui.Run(delegate() { grid.CurrentCell = new DataGridCell(0, 1); });
 			Ui.Click(form, "button3");
@@ -106,14 +106,14 @@ namespace misaren.Tests
 				form.dataSet2.Tables["watchTable"].Rows[2]["check"] = true;
 			});
 			Ui.Run(delegate() { form.Close(); });
-			Assert.Equal("<NewDataTable>\r\n" + Ui.Row(false, "http://a.example/") + "\r\n" + Ui.Row(false, "http://b.example/") + "\r\n" + Ui.Row(true, "http://c.example/") + "\r\n</NewDataTable>", Saved());
+			Assert.Equal(Ui.List(Ui.Row(false, "http://a.example/"), Ui.Row(false, "http://b.example/"), Ui.Row(true, "http://c.example/")), Saved());
 		}
 
 		[Fact]
 		public void ASingleRowSurvivesTheTimedSaveAndARestart()
 		{
 			// Unchecked, as Mono's DataGridBoolColumn can clear row 0's check (see the delete test).
-			string one = "<NewDataTable>\r\n" + Ui.Row(false, "http://a.example/") + "\r\n</NewDataTable>";
+			string one = Ui.List(Ui.Row(false, "http://a.example/"));
 			Form1 form = Ui.Start(Ui.Row(false, "http://a.example/"));
 			Ui.Tick(form, "timer3");
 			Assert.Equal(one, Saved());
