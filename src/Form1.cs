@@ -197,10 +197,14 @@ namespace misaren
 		// リスト作成
 		private void list_import_func()
 		{
-			// Runs on a worker thread started by menuItem2_Click. Both buttons stay disabled until
-			// data_load_func turns them back on once data.txt has been loaded.
-			button2.Enabled = false;
-			button1.Enabled = false;
+			// Runs on a worker thread started by menuItem2_Click, so it changes the controls on the
+			// form's thread. Both buttons stay disabled until data_load_func turns them back on once
+			// data.txt has been loaded, or the download fails.
+			invoke_func(delegate
+			{
+				button2.Enabled = false;
+				button1.Enabled = false;
+			});
 			string Reading_Data_File;
 			Reading_Data_File = "http://"+ svr_add_txt + "/_service/Alrelin20050526.txt";
 			// The download is saved in the working directory under the last path segment of the
@@ -214,6 +218,14 @@ namespace misaren
 			}
 			catch 
 			{
+				// Back to the state before the import: nothing for timer2_Tick to wait for.
+				invoke_func(delegate
+				{
+					timer2.Enabled = false;
+					label4.Text = "";
+					button2.Enabled = true;
+					button1.Enabled = true;
+				});
 				MessageBox.Show("取得できませんでした", "取得失敗");
 				return ;
 			}
@@ -221,9 +233,9 @@ namespace misaren
 			// written in it.
 			StreamReader Import_sr = new StreamReader(fileName,Encoding.GetEncoding(932));
 			string Import_line;
-			// The text starts as the closing root tag and grows at the front. The opening tag is
-			// added after the loop.
-			string Current_Data_File = "'\r' + '\n'</MyDataSet>";
+			// The text starts as a line break and the closing root tag and grows at the front. The
+			// opening tag is added after the loop.
+			string Current_Data_File = "\r\n</MyDataSet>";
 			string Current_data = "";
 			string Current_line;
 			string id = "<><>";
@@ -287,7 +299,7 @@ namespace misaren
 			// timer2_Tick waits for this exact text and then loads data.txt into dataSet1 on the
 			// UI thread. If you change it, change the test in timer2_Tick too, or the load never
 			// starts.
-			label4.Text = "データロード中";
+			invoke_func(delegate { label4.Text = "データロード中"; });
 		}
 
 		// データロード
@@ -387,7 +399,8 @@ namespace misaren
 		private void alive_func()
 		{
 			// Runs on a worker thread started by button2_Click. It requests each listed thread in
-			// grid order and writes the result into column 0 of that row.
+			// grid order and writes the result into column 0 of that row. The label, the table
+			// bound to the grid and the buttons are changed on the form's thread.
 			int cnt = dataGrid1.BindingContext[dataGrid1.DataSource,dataGrid1.DataMember].Count;
 			int RowCount=0;
 			int RowPar=0;
@@ -406,7 +419,7 @@ namespace misaren
 					// = 25. The multiplication comes first so integer division does not round
 					// every step to 0. cnt is at least 1 inside the loop.
 					RowPar = i*100/cnt;
-					label4.Text=RowPar + "%";
+					invoke_func(delegate { label4.Text=RowPar + "%"; });
 					string Reading_data;
 					Reading_data = dataGrid1[i,1].ToString();
 					Reading_data = Reading_data.Replace("~ss.jpg","");
@@ -424,28 +437,57 @@ namespace misaren
 						// HTTP error status, and "-" for any other web failure, such as a timeout
 						// or a failed name lookup. Grid row i is read and table row i is written,
 						// so the grid must show the table rows in their stored order.
-						dataSet1.Tables[0].Rows[i][0] = "（´・ω・）ｽ";
+						invoke_func(delegate { dataSet1.Tables[0].Rows[i][0] = "（´・ω・）ｽ"; });
 					}
 					catch (WebException we)
 					{
 						if (we.Status == System.Net.WebExceptionStatus.ProtocolError)
 						{
 							HttpWebResponse res = (HttpWebResponse)we.Response;
-							dataSet1.Tables[0].Rows[i][0] = "*";
+							res.Close();
+							invoke_func(delegate { dataSet1.Tables[0].Rows[i][0] = "*"; });
 						}
 						else
 						{
-							dataSet1.Tables[0].Rows[i][0] = "-";
+							invoke_func(delegate { dataSet1.Tables[0].Rows[i][0] = "-"; });
 						}
 					}
 					// A short pause between requests so the servers are not hit back to back.
 					Thread.Sleep(10);
 				}
 			}
-			button2.BackColor=System.Drawing.SystemColors.Control;
-			button2.Text = "生存確認";
-			label4.Text = "";
-			this.menuItem2.Enabled = true;
+			invoke_func(delegate
+			{
+				button2.BackColor=System.Drawing.SystemColors.Control;
+				button2.Text = "生存確認";
+				label4.Text = "";
+				this.menuItem2.Enabled = true;
+			});
+		}
+
+		// alive_func and list_import_func run on worker threads. They change the controls and the
+		// table bound to dataGrid1 through this, which waits while the form's thread makes the
+		// change. Once the window has closed there is nothing left to change: a change asked for
+		// then, or still waiting then, is dropped, and the worker goes on.
+		private void invoke_func(MethodInvoker func)
+		{
+			IAsyncResult result;
+			try
+			{
+				result = this.BeginInvoke(func);
+			}
+			catch (InvalidOperationException)
+			{
+				return;
+			}
+			while (!result.AsyncWaitHandle.WaitOne(100, false))
+			{
+				if (this.IsDisposed)
+				{
+					return;
+				}
+			}
+			this.EndInvoke(result);
 		}
 
 		// 削除
@@ -1279,12 +1321,14 @@ namespace misaren
 			string Import_line;
 			string[] SubTitle = new string[50];
 			int i = 0;
-			while(Import_sr.Peek()>-1)
+			// The menu has 50 entries; later lines are not read.
+			while(Import_sr.Peek()>-1 && i < 50)
 			{
 				Import_line = Import_sr.ReadLine();
 				SubTitle[i] = Import_line;
 				i++;
 			}
+			Import_sr.Close();
 			svr_menu01.Text = SubTitle[0];
 			svr_menu02.Text = SubTitle[1];
 			svr_menu03.Text = SubTitle[2];

@@ -14,8 +14,13 @@ namespace misaren.Tests
 		{
 			Form1 form = Ui.Start();
 			File.WriteAllBytes("1.jpg", new byte[] { 1, 2, 3 });
-			string chosen = Path.Combine(Path.GetTempPath(), "misaren-saved.jpg");
+			// The dialog opens on a folder with no pictures: Mono's file dialog makes thumbnails of
+			// a folder's pictures on a thread that can deadlock with the dialog's closing.
+			string folder = Path.Combine(Path.GetTempPath(), "misaren-save");
+			string chosen = Path.Combine(folder, "saved.jpg");
+			Directory.CreateDirectory(folder);
 			File.Delete(chosen);
+			Ui.Run(delegate() { Ui.Get<SaveFileDialog>(form, "saveFileDialog1").InitialDirectory = folder; });
 			Ui.ClickModal(form, "menuItem10");
 			Form message = Ui.Window("MessageBoxForm");
 			Ui.Press(message, "OK");

@@ -53,6 +53,31 @@ namespace misaren.Tests
 			return Ui.Run(delegate() { return Array.ConvertAll(Ui.Get<DataSet>(form, "dataSet1").Tables[0].Select(), delegate(DataRow row) { return row[column]; }); });
 		}
 
+		/// <summary>
+		/// Counts the changes to the thread list's table, label4 and the two buttons that are made
+		/// off the form's thread, from now on.
+		/// </summary>
+		static int[] OffThreadChanges(Form1 form)
+		{
+			int[] count = { 0 };
+			Ui.Run(delegate()
+			{
+				EventHandler changed = delegate
+				{
+					if (form.InvokeRequired)
+					{
+						count[0]++;
+					}
+				};
+				Ui.Get<DataSet>(form, "dataSet1").Tables[0].RowChanged += delegate { changed(null, null); };
+				Ui.Get<Label>(form, "label4").TextChanged += changed;
+				Ui.Get<Button>(form, "button1").EnabledChanged += changed;
+				Ui.Get<Button>(form, "button2").EnabledChanged += changed;
+				Ui.Get<Button>(form, "button2").TextChanged += changed;
+			});
+			return count;
+		}
+
 		static void Import(Form1 form)
 		{
 			Ui.Click(form, "menuItem2");
@@ -63,9 +88,11 @@ namespace misaren.Tests
 		public void ImportListsEachHostOnceInReverseOrder()
 		{
 			Form1 form = Ui.Start();
+			int[] offThread = OffThreadChanges(form);
 			Import(form);
 			Assert.Equal(new object[] { "http://thumb4.example/~ss.jpg", "http://thumb3.example/~ss.jpg", "http://thumb2.example/~ss.jpg", "http://thumb1.example/~ss.jpg" }, Column(form, "url"));
 			Assert.True(File.Exists("data.txt"));
+			Assert.Equal(0, offThread[0]);
 			Ui.Run(delegate() { form.Close(); });
 		}
 
@@ -88,9 +115,11 @@ namespace misaren.Tests
 		{
 			Form1 form = Ui.Start();
 			Import(form);
+			int[] offThread = OffThreadChanges(form);
 			Ui.Click(form, "button2");
 			Ui.Until(delegate() { return Ui.Get<Button>(form, "button2").Text == "生存確認"; });
 			Assert.Equal(new object[] { "（´・ω・）ｽ", "-", "*", "（´・ω・）ｽ" }, Column(form, "alive"));
+			Assert.Equal(0, offThread[0]);
 			Ui.Run(delegate() { form.Close(); });
 		}
 
