@@ -402,7 +402,6 @@ namespace misaren
 			// grid order and writes the result into column 0 of that row. The label, the table
 			// bound to the grid and the buttons are changed on the form's thread.
 			int cnt = dataGrid1.BindingContext[dataGrid1.DataSource,dataGrid1.DataMember].Count;
-			int RowCount=0;
 			int RowPar=0;
 			for( int i = 0; i < cnt; i++ )
 			{
