@@ -959,7 +959,7 @@ namespace misaren
 
 		private void menuItem4_Click(object sender, System.EventArgs e)
 		{
-			MessageBox.Show("Ver0.20 \u03b14版");	
+			MessageBox.Show("Ver0.20 α4版");	
 		}
 
 		private void menuItem5_Click(object sender, System.EventArgs e)
