@@ -11,8 +11,8 @@ using Xunit;
 namespace misaren.Tests
 {
 	/// <summary>
-	/// The jobs that talk to servers, against the stand-in server started on a loopback port and
-	/// set as this process's proxy.
+	/// The parts of the program that talk to servers, against the stand-in server started on a
+	/// loopback port and set as this process's proxy.
 	/// </summary>
 	public class ServerTests : IDisposable
 	{
